@@ -18,6 +18,8 @@ namespace DORDATIA.SPBranding
     [Guid("b8c08371-2df6-469f-ba20-36b6648b25b0")]
     public partial class SiteFeatureReceiver : SPFeatureReceiver
     {
+        private const string NAME_DEPLOYED_MASTER_PAGE = "DORDATIA.master";
+        private const string NAME_V4_MASTER_PAGE = "v4.master";
         private void SetMasterPage(SPSite siteCollection, string masterPageName)
         {
             SPList gal = siteCollection.GetCatalog(SPListTemplateType.MasterPageCatalog);
