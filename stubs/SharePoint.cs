@@ -11,12 +11,14 @@ namespace Microsoft.SharePoint
     public record SPFeatureReceiverProperties(SPFeature Feature);
     public record SPWebEventProperties(SPWeb Web);
 
-    public class SPWeb
+    public class SPWeb : System.IDisposable
     {
         public SPSite Site;
         public string MasterUrl;
         public string CustomMasterUrl;
+        public bool Disposed;
         public void Update() { }
+        public void Dispose() => Disposed = true;
     }
 
     public class SPSite

@@ -12,7 +12,7 @@ namespace DORDATIA.SPBranding.Tests
             var site = new SPSite { ServerRelativeUrl = "/sites/x", AllWebs = { new SPWeb(), new SPWeb() } };
             raise(new SPFeatureReceiverProperties(new SPFeature(site)));
             var url = "/sites/x/_catalogs/masterpage/" + masterPage;
-            Assert.All(site.AllWebs, web => Assert.Equal((url, url), (web.MasterUrl, web.CustomMasterUrl)));
+            Assert.All(site.AllWebs, web => Assert.Equal((url, url, true), (web.MasterUrl, web.CustomMasterUrl, web.Disposed)));
         }
 
         [Fact]

@@ -29,6 +29,7 @@ namespace DORDATIA.SPBranding
                 web.MasterUrl = url;
                 web.CustomMasterUrl = url;
                 web.Update();
+                web.Dispose();
             }
         }
 
